@@ -47,14 +47,14 @@ public class MainHan : MonoBehaviour
     // Start is called before the first frame update
     void Start()
     {
-        // Every menu start resets free mode to 0 and the score to 20000, whatever was stored.
+        // Every menu start resets free mode to 0. The score starts at 20000 only when none is stored.
         PlayerPrefs.SetInt("freemode", 0);
         Time.timeScale = 1;
         loadtime = 6;
         adBool1 = true;
         isloading = true;
 
-        PlayerPrefs.SetInt("Score", 20000);
+        PlayerPrefs.SetInt("Score", PlayerPrefs.GetInt("Score", 20000));
         PlayerPrefs.SetInt("freemode", 0);
 
         // "Muzic" 0 means sound on and 1 means off. A missing key reads as 0, so sound defaults to
@@ -522,7 +522,7 @@ public class MainHan : MonoBehaviour
         }
     }
     /// <summary>
-    /// All five guns together cost 29000, more than the 20000 set in Start.
+    /// All five guns together cost 29000, more than the 20000 that Start gives at first.
     /// </summary>
     public void Buygun5()
     {

@@ -207,6 +207,7 @@ public class gameplay : MonoBehaviour
             Ads_Plugin_By_Ixrotor.Plugins_Initilization.Show_AdmobBanner_BottomLeft_MediumSize();
             Ads_Plugin_By_Ixrotor.Plugins_Initilization.Show_AdmobBanner_TopLeft_SmallSize();
             adBool1 = false;
+            chk = false;
             Time.timeScale = 0;
             Panels[0].SetActive(true);
             Panels[2].SetActive(false);
@@ -230,6 +231,7 @@ public class gameplay : MonoBehaviour
             Ads_Plugin_By_Ixrotor.Plugins_Initilization.Show_AdmobBanner_BottomLeft_MediumSize();
             Ads_Plugin_By_Ixrotor.Plugins_Initilization.Show_AdmobBanner_TopLeft_SmallSize();
             adBool1 = false;
+            chk = false;
             Time.timeScale = 0;
             Panels[0].SetActive(true);
             Panels[2].SetActive(false);
@@ -249,6 +251,7 @@ public class gameplay : MonoBehaviour
             Ads_Plugin_By_Ixrotor.Plugins_Initilization.Show_AdmobBanner_BottomLeft_MediumSize();
             Ads_Plugin_By_Ixrotor.Plugins_Initilization.Show_AdmobBanner_TopLeft_SmallSize();
             adBool1 = false;
+            chk = false;
             Time.timeScale = 0;
             Panels[0].SetActive(true);
             Panels[2].SetActive(false);
@@ -268,6 +271,7 @@ public class gameplay : MonoBehaviour
             Ads_Plugin_By_Ixrotor.Plugins_Initilization.Show_AdmobBanner_BottomLeft_MediumSize();
             Ads_Plugin_By_Ixrotor.Plugins_Initilization.Show_AdmobBanner_TopLeft_SmallSize();
             adBool1 = false;
+            chk = false;
             Time.timeScale = 0;
             Panels[0].SetActive(true);
             Panels[2].SetActive(false);
@@ -287,6 +291,7 @@ public class gameplay : MonoBehaviour
             Ads_Plugin_By_Ixrotor.Plugins_Initilization.Show_AdmobBanner_BottomLeft_MediumSize();
             Ads_Plugin_By_Ixrotor.Plugins_Initilization.Show_AdmobBanner_TopLeft_SmallSize();
             adBool1 = false;
+            chk = false;
             Time.timeScale = 0;
             Panels[0].SetActive(true);
             Panels[2].SetActive(false);
@@ -309,6 +314,7 @@ public class gameplay : MonoBehaviour
             Ads_Plugin_By_Ixrotor.Plugins_Initilization.Show_AdmobBanner_BottomLeft_MediumSize();
             Ads_Plugin_By_Ixrotor.Plugins_Initilization.Show_AdmobBanner_TopLeft_SmallSize();
             adBool1 = false;
+            chk = false;
             Time.timeScale = 0;
             Panels[0].SetActive(true);
             Panels[2].SetActive(false);
@@ -328,6 +334,7 @@ public class gameplay : MonoBehaviour
             Ads_Plugin_By_Ixrotor.Plugins_Initilization.Show_AdmobBanner_BottomLeft_MediumSize();
             Ads_Plugin_By_Ixrotor.Plugins_Initilization.Show_AdmobBanner_TopLeft_SmallSize();
             adBool1 = false;
+            chk = false;
             Time.timeScale = 0;
             Panels[0].SetActive(true);
             Panels[2].SetActive(false);
@@ -348,6 +355,7 @@ public class gameplay : MonoBehaviour
             Ads_Plugin_By_Ixrotor.Plugins_Initilization.Show_AdmobBanner_BottomLeft_MediumSize();
             Ads_Plugin_By_Ixrotor.Plugins_Initilization.Show_AdmobBanner_TopLeft_SmallSize();
             adBool1 = false;
+            chk = false;
             Time.timeScale = 0;
             Panels[0].SetActive(true);
             Panels[2].SetActive(false);

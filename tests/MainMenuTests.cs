@@ -13,9 +13,8 @@ public class MainMenuTests : SceneTest
     static string Open(MainHan menu) => string.Join(",", menu.Pnls.Where(p => p.activeSelf).Select(p => p.name));
 
     [Fact]
-    public void StartResetsScoreAndFreeModeAndShowsLoadingWithAds()
+    public void StartGivesAFirstScoreKeepsAStoredOneResetsFreeModeAndShowsLoadingWithAds()
     {
-        PlayerPrefs.SetInt("Score", 5);
         PlayerPrefs.SetInt("freemode", 1);
         var menu = Menu();
         Assert.Equal(20000, PlayerPrefs.GetInt("Score"));
@@ -33,6 +32,10 @@ public class MainMenuTests : SceneTest
         Host.Wait(0.3f);
         Assert.False(Active("LaodingPnl"));
         Assert.Contains("ad: Show_AdmobBanner_TopLeftandRight_SmallSize", Output);
+
+        PlayerPrefs.SetInt("Score", 5);
+        Menu();
+        Assert.Equal(5, PlayerPrefs.GetInt("Score"));
     }
 
     [Fact]

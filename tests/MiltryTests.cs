@@ -69,6 +69,7 @@ public class MiltryTests : SceneTest
             Host.Frame(0.1f);
             Host.Frame(0.1f);
             Assert.True(Active("Win"), "level " + n);
+            Assert.Equal(0, Time.timeScale);
             Assert.False(Active("Controls"));
             Assert.Equal(score + 800 + 200 * n, PlayerPrefs.GetInt("Score"));
             Assert.Equal(1, PlayerPrefs.GetInt("Level" + n));
