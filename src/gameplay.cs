@@ -30,7 +30,7 @@ public class gameplay : MonoBehaviour
     public float loadtime;
     public bool isloading;
     public GameObject LaodingPnl;
-    bool chk;
+    bool isPlaying;
     public GameObject ratePnl;
     // Use this for initialization
     void Start()
@@ -38,7 +38,7 @@ public class gameplay : MonoBehaviour
         // Health is reset on every scene load because hitPoints is static and would otherwise
         // carry over from the last round.
         FPSPlayer.hitPoints = 100f;
-        chk = true;
+        isPlaying = true;
         Time.timeScale = 1;
         loadtime = 6;
         isloading = true;
@@ -207,7 +207,7 @@ public class gameplay : MonoBehaviour
             Ads_Plugin_By_Ixrotor.Plugins_Initilization.Show_AdmobBanner_BottomLeft_MediumSize();
             Ads_Plugin_By_Ixrotor.Plugins_Initilization.Show_AdmobBanner_TopLeft_SmallSize();
             adBool1 = false;
-            chk = false;
+            isPlaying = false;
             Time.timeScale = 0;
             Panels[0].SetActive(true);
             Panels[2].SetActive(false);
@@ -231,7 +231,7 @@ public class gameplay : MonoBehaviour
             Ads_Plugin_By_Ixrotor.Plugins_Initilization.Show_AdmobBanner_BottomLeft_MediumSize();
             Ads_Plugin_By_Ixrotor.Plugins_Initilization.Show_AdmobBanner_TopLeft_SmallSize();
             adBool1 = false;
-            chk = false;
+            isPlaying = false;
             Time.timeScale = 0;
             Panels[0].SetActive(true);
             Panels[2].SetActive(false);
@@ -251,7 +251,7 @@ public class gameplay : MonoBehaviour
             Ads_Plugin_By_Ixrotor.Plugins_Initilization.Show_AdmobBanner_BottomLeft_MediumSize();
             Ads_Plugin_By_Ixrotor.Plugins_Initilization.Show_AdmobBanner_TopLeft_SmallSize();
             adBool1 = false;
-            chk = false;
+            isPlaying = false;
             Time.timeScale = 0;
             Panels[0].SetActive(true);
             Panels[2].SetActive(false);
@@ -271,7 +271,7 @@ public class gameplay : MonoBehaviour
             Ads_Plugin_By_Ixrotor.Plugins_Initilization.Show_AdmobBanner_BottomLeft_MediumSize();
             Ads_Plugin_By_Ixrotor.Plugins_Initilization.Show_AdmobBanner_TopLeft_SmallSize();
             adBool1 = false;
-            chk = false;
+            isPlaying = false;
             Time.timeScale = 0;
             Panels[0].SetActive(true);
             Panels[2].SetActive(false);
@@ -291,7 +291,7 @@ public class gameplay : MonoBehaviour
             Ads_Plugin_By_Ixrotor.Plugins_Initilization.Show_AdmobBanner_BottomLeft_MediumSize();
             Ads_Plugin_By_Ixrotor.Plugins_Initilization.Show_AdmobBanner_TopLeft_SmallSize();
             adBool1 = false;
-            chk = false;
+            isPlaying = false;
             Time.timeScale = 0;
             Panels[0].SetActive(true);
             Panels[2].SetActive(false);
@@ -314,7 +314,7 @@ public class gameplay : MonoBehaviour
             Ads_Plugin_By_Ixrotor.Plugins_Initilization.Show_AdmobBanner_BottomLeft_MediumSize();
             Ads_Plugin_By_Ixrotor.Plugins_Initilization.Show_AdmobBanner_TopLeft_SmallSize();
             adBool1 = false;
-            chk = false;
+            isPlaying = false;
             Time.timeScale = 0;
             Panels[0].SetActive(true);
             Panels[2].SetActive(false);
@@ -334,7 +334,7 @@ public class gameplay : MonoBehaviour
             Ads_Plugin_By_Ixrotor.Plugins_Initilization.Show_AdmobBanner_BottomLeft_MediumSize();
             Ads_Plugin_By_Ixrotor.Plugins_Initilization.Show_AdmobBanner_TopLeft_SmallSize();
             adBool1 = false;
-            chk = false;
+            isPlaying = false;
             Time.timeScale = 0;
             Panels[0].SetActive(true);
             Panels[2].SetActive(false);
@@ -355,7 +355,7 @@ public class gameplay : MonoBehaviour
             Ads_Plugin_By_Ixrotor.Plugins_Initilization.Show_AdmobBanner_BottomLeft_MediumSize();
             Ads_Plugin_By_Ixrotor.Plugins_Initilization.Show_AdmobBanner_TopLeft_SmallSize();
             adBool1 = false;
-            chk = false;
+            isPlaying = false;
             Time.timeScale = 0;
             Panels[0].SetActive(true);
             Panels[2].SetActive(false);
@@ -372,7 +372,7 @@ public class gameplay : MonoBehaviour
         // frame after death, but the ad calls inside it run only once.
         if (FPSPlayer.hitPoints <= 1)
         {
-            chk = false;
+            isPlaying = false;
             if (adBool1)
             {
                 Ads_Plugin_By_Ixrotor.Plugins_Initilization.Show_Admob_Interstitial();
@@ -407,15 +407,16 @@ public class gameplay : MonoBehaviour
             button[2].SetActive(false);
             button[3].SetActive(false);
             Panels[3].SetActive(false);
-            chk = false;
+            isPlaying = false;
 
             
             Time.timeScale = 0;
         }
 
         // This runs after every branch above and sets timeScale again on every frame. So the real
-        // pause state is chk, and timeScale values set elsewhere only last until the next Update.
-        if (chk)
+        // pause state is isPlaying, and timeScale values set elsewhere only last until the next
+        // Update.
+        if (isPlaying)
         {
             Time.timeScale = 1;
         }
@@ -460,7 +461,7 @@ public class gameplay : MonoBehaviour
     /// </summary>
     public void Nextbtn()
     {
-        chk = true;
+        isPlaying = true;
         Ads_Plugin_By_Ixrotor.Plugins_Initilization.Remove_AdmobBanner_TopLeft_SmallSize();
         Ads_Plugin_By_Ixrotor.Plugins_Initilization.Remove_AdmobBanner_BottomLeft_MediumSize();
         Ads_Plugin_By_Ixrotor.Plugins_Initilization.Show_AdmobBanner_TopLeftandRight_SmallSize();
@@ -469,7 +470,7 @@ public class gameplay : MonoBehaviour
     }
     public void RestartBtn()
     {
-        chk = true;
+        isPlaying = true;
         Time.timeScale = 1;
         Ads_Plugin_By_Ixrotor.Plugins_Initilization.Remove_AdmobBanner_BottomLeft_MediumSize();
         Ads_Plugin_By_Ixrotor.Plugins_Initilization.Remove_AdmobBanner_TopLeft_SmallSize();
@@ -482,7 +483,7 @@ public class gameplay : MonoBehaviour
     }
     public void MainMenuBtn()
     {
-        chk = true;
+        isPlaying = true;
         Time.timeScale = 1;
         Ads_Plugin_By_Ixrotor.Plugins_Initilization.Remove_AdmobBanner_TopLeft_SmallSize();
         Ads_Plugin_By_Ixrotor.Plugins_Initilization.Remove_AdmobBanner_BottomLeft_MediumSize();
@@ -491,7 +492,7 @@ public class gameplay : MonoBehaviour
 
     public void ResumeBtn()
     {
-        chk = true;
+        isPlaying = true;
         Time.timeScale = 1;
         Ads_Plugin_By_Ixrotor.Plugins_Initilization.Show_AdmobBanner_TopLeftandRight_SmallSize();
         Ads_Plugin_By_Ixrotor.Plugins_Initilization.Remove_AdmobBanner_BottomLeft_MediumSize();
@@ -504,12 +505,12 @@ public class gameplay : MonoBehaviour
         button[3].SetActive(true);
     }
     /// <summary>
-    /// The tiny timeScale set here lasts only until the next Update. There, chk being false forces
-    /// timeScale to exactly 0.
+    /// The tiny timeScale set here lasts only until the next Update. There, isPlaying being false
+    /// forces timeScale to exactly 0.
     /// </summary>
     public void PauseBtn()
     {
-        chk = false;
+        isPlaying = false;
         Ads_Plugin_By_Ixrotor.Plugins_Initilization.Remove_AdmobBanner_TopLeftandRight_SmallSize();
         Ads_Plugin_By_Ixrotor.Plugins_Initilization.Show_AdmobBanner_BottomLeft_MediumSize();
         Ads_Plugin_By_Ixrotor.Plugins_Initilization.Show_AdmobBanner_TopLeft_SmallSize();
@@ -528,8 +529,8 @@ public class gameplay : MonoBehaviour
 
 
     /// <summary>
-    /// This unfreezes time without setting chk. If chk is still false, the next Update freezes time
-    /// again.
+    /// This unfreezes time without setting isPlaying. If isPlaying is still false, the next Update
+    /// freezes time again.
     /// </summary>
     public void LaterBtn()
     {
