@@ -33,7 +33,7 @@ public class MainHan : MonoBehaviour
     /// <summary>
     /// Set to false after the ad calls so they run only once per loading period.
     /// </summary>
-    bool adBool1;
+    bool canShowAd;
 
 
     /// <summary>
@@ -51,7 +51,7 @@ public class MainHan : MonoBehaviour
         PlayerPrefs.SetInt("freemode", 0);
         Time.timeScale = 1;
         loadtime = 6;
-        adBool1 = true;
+        canShowAd = true;
         isloading = true;
 
         PlayerPrefs.SetInt("Score", PlayerPrefs.GetInt("Score", 20000));
@@ -144,16 +144,16 @@ public class MainHan : MonoBehaviour
         {
             loadtime -= Time.deltaTime;
             LaodingPnl.SetActive(true);
-            if (adBool1)
+            if (canShowAd)
             {
                 Ads_Plugin_By_Ixrotor.Plugins_Initilization.Show_Admob_Interstitial();
                 Ads_Plugin_By_Ixrotor.Plugins_Initilization.Remove_AdmobBanner_TopLeftandRight_SmallSize();
                 Ads_Plugin_By_Ixrotor.Plugins_Initilization.Show_AdmobBanner_TopLeftandRight_MediumSize();
                 Debug.Log("ad function");
-                adBool1 = false;
+                canShowAd = false;
             }
         }
-        // After the timer runs out, the small banner returns and adBool1 is re-armed. loadtime is
+        // After the timer runs out, the small banner returns and canShowAd is re-armed. loadtime is
         // reset to 5, but the countdown stays stopped until isloading is set again. Start uses 6,
         // so the panel shows for about 6 seconds.
         if(loadtime <= 0)
@@ -162,7 +162,7 @@ public class MainHan : MonoBehaviour
             Ads_Plugin_By_Ixrotor.Plugins_Initilization.Remove_AdmobBanner_TopLeftandRight_MediumSize();
             Ads_Plugin_By_Ixrotor.Plugins_Initilization.Show_AdmobBanner_TopLeftandRight_SmallSize();
             LaodingPnl.SetActive(false);
-            adBool1 = true;
+            canShowAd = true;
             loadtime = 5;
         }
 

@@ -24,7 +24,7 @@ public class gameplay : MonoBehaviour
     public Text killTxt;
     public Text killTxt1;
     public Text killTxt2;
-    bool adBool1;
+    bool canShowAd;
     bool adbool2;
     bool adbool3;
     public float loadtime;
@@ -42,7 +42,7 @@ public class gameplay : MonoBehaviour
         Time.timeScale = 1;
         loadtime = 6;
         isloading = true;
-        adBool1 = true;
+        canShowAd = true;
         // The kill count lives in PlayerPrefs and is zeroed here, so every load or restart starts
         // the target from 0.
         PlayerPrefs.SetInt("Count", 0);
@@ -196,17 +196,17 @@ public class gameplay : MonoBehaviour
 
 
 
-        // adBool1 makes each win block fire only once: it is cleared inside, so the score bonus
+        // canShowAd makes each win block fire only once: it is cleared inside, so the score bonus
         // and unlock are not paid again on later frames. It is false during loading, so no win can
         // fire then.
-        if (MainHan.L1 && PlayerPrefs.GetInt("Count") == 5 && adBool1)
+        if (MainHan.L1 && PlayerPrefs.GetInt("Count") == 5 && canShowAd)
         {
             Ads_Plugin_By_Ixrotor.Plugins_Initilization.Show_Unity_Interstital();
 
             Ads_Plugin_By_Ixrotor.Plugins_Initilization.Remove_AdmobBanner_TopLeftandRight_SmallSize();
             Ads_Plugin_By_Ixrotor.Plugins_Initilization.Show_AdmobBanner_BottomLeft_MediumSize();
             Ads_Plugin_By_Ixrotor.Plugins_Initilization.Show_AdmobBanner_TopLeft_SmallSize();
-            adBool1 = false;
+            canShowAd = false;
             isPlaying = false;
             Time.timeScale = 0;
             Panels[0].SetActive(true);
@@ -223,14 +223,14 @@ public class gameplay : MonoBehaviour
             print(PlayerPrefs.GetInt("Count"));
         }
 
-        if (MainHan.L2 && PlayerPrefs.GetInt("Count") == 5 && adBool1)
+        if (MainHan.L2 && PlayerPrefs.GetInt("Count") == 5 && canShowAd)
         {
             Ads_Plugin_By_Ixrotor.Plugins_Initilization.Show_Unity_Interstital();
 
             Ads_Plugin_By_Ixrotor.Plugins_Initilization.Remove_AdmobBanner_TopLeftandRight_SmallSize();
             Ads_Plugin_By_Ixrotor.Plugins_Initilization.Show_AdmobBanner_BottomLeft_MediumSize();
             Ads_Plugin_By_Ixrotor.Plugins_Initilization.Show_AdmobBanner_TopLeft_SmallSize();
-            adBool1 = false;
+            canShowAd = false;
             isPlaying = false;
             Time.timeScale = 0;
             Panels[0].SetActive(true);
@@ -243,14 +243,14 @@ public class gameplay : MonoBehaviour
             PlayerPrefs.SetInt("Score", PlayerPrefs.GetInt("Score") + 1200);
             PlayerPrefs.SetInt("Level2", 1);
         }
-        if (MainHan.L3 && PlayerPrefs.GetInt("Count") == 6 && adBool1)
+        if (MainHan.L3 && PlayerPrefs.GetInt("Count") == 6 && canShowAd)
         {
             Ads_Plugin_By_Ixrotor.Plugins_Initilization.Show_Unity_Interstital();
 
             Ads_Plugin_By_Ixrotor.Plugins_Initilization.Remove_AdmobBanner_TopLeftandRight_SmallSize();
             Ads_Plugin_By_Ixrotor.Plugins_Initilization.Show_AdmobBanner_BottomLeft_MediumSize();
             Ads_Plugin_By_Ixrotor.Plugins_Initilization.Show_AdmobBanner_TopLeft_SmallSize();
-            adBool1 = false;
+            canShowAd = false;
             isPlaying = false;
             Time.timeScale = 0;
             Panels[0].SetActive(true);
@@ -263,14 +263,14 @@ public class gameplay : MonoBehaviour
             PlayerPrefs.SetInt("Score", PlayerPrefs.GetInt("Score") + 1400);
             PlayerPrefs.SetInt("Level3", 1);
         }
-        if (MainHan.L4 && PlayerPrefs.GetInt("Count") == 7 && adBool1)
+        if (MainHan.L4 && PlayerPrefs.GetInt("Count") == 7 && canShowAd)
         {
             Ads_Plugin_By_Ixrotor.Plugins_Initilization.Show_Unity_Interstital();
 
             Ads_Plugin_By_Ixrotor.Plugins_Initilization.Remove_AdmobBanner_TopLeftandRight_SmallSize();
             Ads_Plugin_By_Ixrotor.Plugins_Initilization.Show_AdmobBanner_BottomLeft_MediumSize();
             Ads_Plugin_By_Ixrotor.Plugins_Initilization.Show_AdmobBanner_TopLeft_SmallSize();
-            adBool1 = false;
+            canShowAd = false;
             isPlaying = false;
             Time.timeScale = 0;
             Panels[0].SetActive(true);
@@ -283,14 +283,14 @@ public class gameplay : MonoBehaviour
             PlayerPrefs.SetInt("Score", PlayerPrefs.GetInt("Score") + 1600);
             PlayerPrefs.SetInt("Level4", 1);
         }
-        if (MainHan.L5 && PlayerPrefs.GetInt("Count") == 8 && adBool1)
+        if (MainHan.L5 && PlayerPrefs.GetInt("Count") == 8 && canShowAd)
         {
             Ads_Plugin_By_Ixrotor.Plugins_Initilization.Show_Unity_Interstital();
 
             Ads_Plugin_By_Ixrotor.Plugins_Initilization.Remove_AdmobBanner_TopLeftandRight_SmallSize();
             Ads_Plugin_By_Ixrotor.Plugins_Initilization.Show_AdmobBanner_BottomLeft_MediumSize();
             Ads_Plugin_By_Ixrotor.Plugins_Initilization.Show_AdmobBanner_TopLeft_SmallSize();
-            adBool1 = false;
+            canShowAd = false;
             isPlaying = false;
             Time.timeScale = 0;
             Panels[0].SetActive(true);
@@ -306,14 +306,14 @@ public class gameplay : MonoBehaviour
             PlayerPrefs.SetInt("Level5", 1);
         }
         // Level 6 uses the same target of 8 kills as level 5.
-        if (MainHan.L6 && PlayerPrefs.GetInt("Count") == 8 && adBool1)
+        if (MainHan.L6 && PlayerPrefs.GetInt("Count") == 8 && canShowAd)
         {
             Ads_Plugin_By_Ixrotor.Plugins_Initilization.Show_Unity_Interstital();
 
             Ads_Plugin_By_Ixrotor.Plugins_Initilization.Remove_AdmobBanner_TopLeftandRight_SmallSize();
             Ads_Plugin_By_Ixrotor.Plugins_Initilization.Show_AdmobBanner_BottomLeft_MediumSize();
             Ads_Plugin_By_Ixrotor.Plugins_Initilization.Show_AdmobBanner_TopLeft_SmallSize();
-            adBool1 = false;
+            canShowAd = false;
             isPlaying = false;
             Time.timeScale = 0;
             Panels[0].SetActive(true);
@@ -326,14 +326,14 @@ public class gameplay : MonoBehaviour
             PlayerPrefs.SetInt("Score", PlayerPrefs.GetInt("Score") + 2000);
             PlayerPrefs.SetInt("Level6", 1);
         }
-        if (MainHan.L7 && PlayerPrefs.GetInt("Count") == 10 && adBool1)
+        if (MainHan.L7 && PlayerPrefs.GetInt("Count") == 10 && canShowAd)
         {
             Ads_Plugin_By_Ixrotor.Plugins_Initilization.Show_Unity_Interstital();
 
             Ads_Plugin_By_Ixrotor.Plugins_Initilization.Remove_AdmobBanner_TopLeftandRight_SmallSize();
             Ads_Plugin_By_Ixrotor.Plugins_Initilization.Show_AdmobBanner_BottomLeft_MediumSize();
             Ads_Plugin_By_Ixrotor.Plugins_Initilization.Show_AdmobBanner_TopLeft_SmallSize();
-            adBool1 = false;
+            canShowAd = false;
             isPlaying = false;
             Time.timeScale = 0;
             Panels[0].SetActive(true);
@@ -346,7 +346,7 @@ public class gameplay : MonoBehaviour
             PlayerPrefs.SetInt("Score", PlayerPrefs.GetInt("Score") + 2200);
             PlayerPrefs.SetInt("Level7", 1);
         }
-        if (MainHan.L8 && PlayerPrefs.GetInt("Count") == 12 && adBool1)
+        if (MainHan.L8 && PlayerPrefs.GetInt("Count") == 12 && canShowAd)
         {
 
             Ads_Plugin_By_Ixrotor.Plugins_Initilization.Show_Unity_Interstital();
@@ -354,7 +354,7 @@ public class gameplay : MonoBehaviour
             Ads_Plugin_By_Ixrotor.Plugins_Initilization.Remove_AdmobBanner_TopLeftandRight_SmallSize();
             Ads_Plugin_By_Ixrotor.Plugins_Initilization.Show_AdmobBanner_BottomLeft_MediumSize();
             Ads_Plugin_By_Ixrotor.Plugins_Initilization.Show_AdmobBanner_TopLeft_SmallSize();
-            adBool1 = false;
+            canShowAd = false;
             isPlaying = false;
             Time.timeScale = 0;
             Panels[0].SetActive(true);
@@ -373,13 +373,13 @@ public class gameplay : MonoBehaviour
         if (FPSPlayer.hitPoints <= 1)
         {
             isPlaying = false;
-            if (adBool1)
+            if (canShowAd)
             {
                 Ads_Plugin_By_Ixrotor.Plugins_Initilization.Show_Admob_Interstitial();
                 Ads_Plugin_By_Ixrotor.Plugins_Initilization.Remove_AdmobBanner_TopLeftandRight_SmallSize();
                 Ads_Plugin_By_Ixrotor.Plugins_Initilization.Show_AdmobBanner_BottomLeft_MediumSize();
                 Ads_Plugin_By_Ixrotor.Plugins_Initilization.Show_AdmobBanner_TopLeft_SmallSize();
-                adBool1 = false;
+                canShowAd = false;
             }
             Time.timeScale = 0;
             Panels[1].SetActive(true);
@@ -390,16 +390,16 @@ public class gameplay : MonoBehaviour
             button[3].SetActive(false);
         }
         // Timeout and death show the same panel. If both happen on one frame, the second block
-        // finds adBool1 already false and shows no extra ad.
+        // finds canShowAd already false and shows no extra ad.
         if (timer <= 0)
         {
-            if (adBool1)
+            if (canShowAd)
             {
                 Ads_Plugin_By_Ixrotor.Plugins_Initilization.Show_Admob_Interstitial();
                 Ads_Plugin_By_Ixrotor.Plugins_Initilization.Remove_AdmobBanner_TopLeftandRight_SmallSize();
                 Ads_Plugin_By_Ixrotor.Plugins_Initilization.Show_AdmobBanner_BottomLeft_MediumSize();
                 Ads_Plugin_By_Ixrotor.Plugins_Initilization.Show_AdmobBanner_TopLeft_SmallSize();
-                adBool1 = false;
+                canShowAd = false;
             }
             Panels[1].SetActive(true);
             button[0].SetActive(false);
@@ -424,21 +424,21 @@ public class gameplay : MonoBehaviour
         {
                 Time.timeScale = 0;
         }
-        // During loading the interstitial is requested only once, because adBool1 is cleared. It
+        // During loading the interstitial is requested only once, because canShowAd is cleared. It
         // is re-armed when loading ends.
         if (isloading)
         {
             loadtime -= Time.deltaTime;
             LaodingPnl.SetActive(true);
 
-            if (adBool1)
+            if (canShowAd)
             {
                 Ads_Plugin_By_Ixrotor.Plugins_Initilization.Show_Admob_Interstitial();
                 Ads_Plugin_By_Ixrotor.Plugins_Initilization.Remove_AdmobBanner_TopLeftandRight_SmallSize();
                 Ads_Plugin_By_Ixrotor.Plugins_Initilization.Show_AdmobBanner_TopLeftandRight_MediumSize();
                 Ads_Plugin_By_Ixrotor.Plugins_Initilization.Show_Admob_Interstitial();
                 Debug.Log("ad function");
-                adBool1 = false;
+                canShowAd = false;
             }
         }
 
@@ -451,7 +451,7 @@ public class gameplay : MonoBehaviour
             Ads_Plugin_By_Ixrotor.Plugins_Initilization.Remove_AdmobBanner_TopLeftandRight_MediumSize();
             Ads_Plugin_By_Ixrotor.Plugins_Initilization.Show_AdmobBanner_TopLeftandRight_SmallSize();
             LaodingPnl.SetActive(false);
-            adBool1 = true;
+            canShowAd = true;
             loadtime = 5;
         }
     }
@@ -521,10 +521,10 @@ public class gameplay : MonoBehaviour
         button[1].SetActive(false);
         button[2].SetActive(false);
         button[3].SetActive(false);
-        // Setting adBool1 to true re-arms the win checks and the end-of-round ad. Setting loadtime
-        // to 6 only matters if loading is started again.
+        // Setting canShowAd to true re-arms the win checks and the end-of-round ad. Setting
+        // loadtime to 6 only matters if loading is started again.
         loadtime = 6;
-        adBool1 = true;
+        canShowAd = true;
     }
 
 
